@@ -1,0 +1,11 @@
+using System;
+using Neo.Core;
+
+namespace ApplicationServer.Interfaces
+{
+    public interface IInterfaceSegment
+    {
+        string GenerateMessage(ObjectContext objectContext, Guid HL7ActionTypeObjectUid);
+        string SegmentName { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using log4net;
+
+namespace ApplicationServer.Interfaces
+{
+    public interface IStartupTask
+    {
+        bool Startup(ILog appServerLogger, params object[] parameters);
+
+        bool Stop();
+    }
+
+
+}

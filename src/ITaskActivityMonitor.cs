@@ -1,0 +1,9 @@
+using System;
+
+namespace ApplicationServer.Interfaces
+{
+    public interface ITaskActivityMonitor
+    {
+        String Url { get; }
+    }
+}
