@@ -1,4 +1,4 @@
-using iMedica.Prm.BusinessObject;
+using cyviRix.Prm.BusinessObject;
 
 namespace ApplicationServer.Interfaces
 {
