@@ -71,11 +71,12 @@ namespace Neo.Core
         /// </summary>
         protected Guid GetGuid(string column)
         {
-            if (IsDBNullValue(column))
+            string text = GetString(column);
+            if (text == null)
             {
                 return Guid.Empty;
             }
-            return Guid.Parse(Convert.ToString(row[column], CultureInfo.InvariantCulture));
+            return Guid.Parse(text);
         }
     }
 
